@@ -1,5 +1,4 @@
 using System;
-using ValneLio.Cloud.Api.Models;
 
 namespace ValneLio.Cloud.Api.Repository
 {

@@ -1,0 +1,6 @@
+namespace ValneLio.Cloud.Api.Base
+{
+    public class DocumentReference
+    {
+    }
+}

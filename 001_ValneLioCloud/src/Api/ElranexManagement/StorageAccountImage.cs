@@ -1,0 +1,6 @@
+namespace ValneLio.Cloud.Api.ElranexManagement
+{
+    public class StorageAccountImage : DomainObject
+    {
+    }
+}

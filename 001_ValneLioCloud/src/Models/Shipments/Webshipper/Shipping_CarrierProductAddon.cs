@@ -1,0 +1,9 @@
+using Newtonsoft.Json;
+
+namespace ValneLio.Cloud.Models.Shipments.Webshipper
+{
+    [JsonObject(MemberSerialization.OptOut, ItemNullValueHandling = NullValueHandling.Ignore)]
+    public class Shipping_CarrierProductAddon
+    {
+    }
+}
