@@ -408,6 +408,10 @@ namespace ValneLio.Core
             {
                 uid = GetCertificateSubjectPart(clientCertificate, "UID=");
             }
+            if (string.IsNullOrEmpty(uid))
+            {
+                uid = GetCertificateSubjectPart(clientCertificate, "userId=");
+            }
             return uid;
         }
         public static Guid GetUserId(this X509Certificate2 clientCertificate)
