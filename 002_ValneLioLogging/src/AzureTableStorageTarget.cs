@@ -38,6 +38,12 @@ namespace ValneLio.Logging
         public string PartitionKeyTimeFormat { get; set; }
         public string PartitionKeyPrefix { get; set; }
 
+        /// <summary>
+        /// The blob service address; {0} is the storage account name. Point it elsewhere, such as
+        /// an emulator's "http://127.0.0.1:10000/{0}", before the target is added.
+        /// </summary>
+        public static string BlobServiceUriFormat { get; set; } = "https://{0}.blob.core.windows.net";
+
         public BlobServiceClient BlobServiceClient { get; set; }
         public BlobContainerClient BlobContainerClient { get; set; }
 
@@ -63,9 +69,7 @@ namespace ValneLio.Logging
                 TableSharedKeyCredential sharedKeyCredential = new TableSharedKeyCredential(this.StorageAccountName, this.StorageAccountKey);
                 tableStorageManager = new TableStorageManager(sharedKeyCredential, this.TableName);
 
-                // Blob endpoint is built from the account name, so only the public cloud blob host
-                // is reached.
-                var accountBlobServiceUri = new Uri(String.Format("https://{0}.blob.core.windows.net", this.StorageAccountName));
+                var accountBlobServiceUri = new Uri(String.Format(BlobServiceUriFormat, this.StorageAccountName));
                 var sharedKeyCredentialForBlob = new StorageSharedKeyCredential(this.StorageAccountName, this.StorageAccountKey);
                 this.BlobServiceClient = new BlobServiceClient(accountBlobServiceUri, sharedKeyCredentialForBlob, null);
             }
@@ -74,7 +78,7 @@ namespace ValneLio.Logging
                 var azureSasCredential = new AzureSasCredential(this.StorageAccountSASToken);
                 tableStorageManager = new TableStorageManager(this.StorageAccountName, azureSasCredential, this.TableName);
 
-                var accountBlobServiceUri = new Uri(String.Format("https://{0}.blob.core.windows.net", this.StorageAccountName));
+                var accountBlobServiceUri = new Uri(String.Format(BlobServiceUriFormat, this.StorageAccountName));
                 this.BlobServiceClient = new BlobServiceClient(accountBlobServiceUri, azureSasCredential, null);
             }
 

@@ -10,6 +10,12 @@ namespace ValneLio.Logging
         private static long currentIdTime = 0;
         private static long currentIdTimeIndexer = 100;
 
+        /// <summary>
+        /// The table service address; {0} is the storage account name. Point it elsewhere, such as
+        /// an emulator's "http://127.0.0.1:10002/{0}", before a manager is created.
+        /// </summary>
+        public static string TableServiceUriFormat { get; set; } = "https://{0}.table.core.windows.net/";
+
         public TableServiceClient TableServiceClient { get; set; }
         public TableClient TableClient { get; set; }
         public TableClient TableClient_Content { get; set; }
@@ -31,7 +37,7 @@ namespace ValneLio.Logging
             TableClientOptions options = new TableClientOptions(TableClientOptions.ServiceVersion.V2019_02_02);
 
             //https://learn.microsoft.com/en-us/dotnet/api/azure.data.tables.tableserviceclient
-            TableServiceClient = new TableServiceClient(new Uri("https://" + StorageAccountName + ".table.core.windows.net/"), StorageAccountSasCredentials, options);
+            TableServiceClient = new TableServiceClient(new Uri(string.Format(TableServiceUriFormat, StorageAccountName)), StorageAccountSasCredentials, options);
             // The table is created before the client is fetched, so the first Add doesn't fail on
             // a missing table.
             TableServiceClient.CreateTableIfNotExists(TableName);
@@ -59,7 +65,7 @@ namespace ValneLio.Logging
             TableClientOptions options = new TableClientOptions(TableClientOptions.ServiceVersion.V2019_02_02);
 
             //https://learn.microsoft.com/en-us/dotnet/api/azure.data.tables.tableserviceclient
-            TableServiceClient = new TableServiceClient(new Uri("https://" + StorageAccountName + ".table.core.windows.net/"), StorageAccountSharedKeyCredentials, options);
+            TableServiceClient = new TableServiceClient(new Uri(string.Format(TableServiceUriFormat, StorageAccountName)), StorageAccountSharedKeyCredentials, options);
             TableServiceClient.CreateTableIfNotExists(TableName);
             TableClient = TableServiceClient.GetTableClient(TableName);
             if (TableClient == null)
