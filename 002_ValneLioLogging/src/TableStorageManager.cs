@@ -120,19 +120,21 @@ namespace ValneLio.Logging
                 // smaller numbers and the newest keys sort first as strings. Each number is padded
                 // to 19 digits, which keeps string order equal to numeric order.
                 var ticks = DateTime.MaxValue.Ticks - dateTimeOffset.UtcTicks;
-                if (currentIdTime == ticks)
+                // Keys created within the same tick count down from 100, so later calls still
+                // sort ahead of earlier ones. After 101 keys the count goes on in the next tick
+                // down ("_000" is followed by the tick below with "_100"), and a timestamp within
+                // the ticks that a burst has taken goes on with that burst.
+                if (ticks <= currentIdTime && ticks >= currentIdTime - (100 - currentIdTimeIndexer) / 101)
                 {
-                    // Keys created within the same tick count down from 100, so later calls still
-                    // sort ahead of earlier ones. The value is not checked for a lower limit, so
-                    // after 101 calls in one tick it goes below zero and the fixed width is lost.
                     currentIdTimeIndexer--;
                 }
                 else
                 {
+                    currentIdTime = ticks;
                     currentIdTimeIndexer = 100;
                 }
-                currentIdTime = ticks;
-                return string.Format("{0:d19}_{1:d3}", ticks, currentIdTimeIndexer);
+                var count = 100 - currentIdTimeIndexer;
+                return string.Format("{0:d19}_{1:d3}", currentIdTime - count / 101, 100 - count % 101);
             }
         }
 
