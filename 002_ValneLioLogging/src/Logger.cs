@@ -371,9 +371,8 @@ namespace ValneLio.Logging
 
         /// <summary>
         /// MachineName differs from the other fields. Log(LogLevel, …) falls back to
-        /// Environment.MachineName when this helper returns null. That happens only when a callback
-        /// is set and itself returns null. A null callback gives "", and so does the default one,
-        /// so neither triggers the fallback.
+        /// Environment.MachineName when this helper returns null, as the default callback does.
+        /// A null callback gives "", so it does not trigger the fallback.
         /// </summary>
         private static Func<LogEventInfo, string> s_func_MachineName;
         private static string GetMachineName(LogEventInfo logEvent)
@@ -426,7 +425,8 @@ namespace ValneLio.Logging
         /// </summary>
         private static string InternalSessionId { get; set; } = $"Global{(ShortGuid)Guid.NewGuid()}";
         /// <summary>
-        /// Every callback starts as a lambda returning "" (the session id excepted), so the null
+        /// Every callback starts as a lambda returning "" (the session id excepted, and the machine
+        /// name, which returns null so that Log falls back to Environment.MachineName), so the null
         /// checks in the Get* helpers only matter once a host assigns null.
         /// </summary>
         static Logger()
@@ -446,7 +446,7 @@ namespace ValneLio.Logging
             s_func_Environtment = (LogEventInfo logEvent) => { return ""; };
             s_func_ApplicationName = (LogEventInfo logEvent) => { return ""; };
             s_func_ApplicationModule = (LogEventInfo logEvent) => { return ""; };
-            s_func_MachineName = (LogEventInfo logEvent) => { return ""; };
+            s_func_MachineName = (LogEventInfo logEvent) => { return null; };
             s_func_Company = (LogEventInfo logEvent) => { return ""; };
 
             // This replaces any configuration NLog may have loaded already. All Add* methods below
