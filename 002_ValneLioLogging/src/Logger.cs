@@ -8,6 +8,7 @@ using NLog.Targets;
 using NLog.Targets.Wrappers;
 using System;
 using System.Diagnostics;
+using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Runtime.CompilerServices;
@@ -595,7 +596,7 @@ namespace ValneLio.Logging
 
         public static AzureTableStorageTarget GetAzureLog(string targetName)
         {
-            return LogManager.Configuration.FindTargetByName<AzureTableStorageTarget>(targetName + "-async");
+            return LogManager.Configuration.AllTargets.OfType<AzureTableStorageTarget>().FirstOrDefault(target => target.Name == targetName);
         }
 
         /// <summary>
