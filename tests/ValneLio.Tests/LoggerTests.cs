@@ -8,8 +8,31 @@ using Logger = ValneLio.Logging.Logger;
 namespace ValneLio.Tests
 {
     [Collection("Logger")]
-    public class LoggerFileTests
+    public class LoggerTests
     {
+        [Fact]
+        public void ConsoleTargetWritesEntriesOfItsLevelRangeInItsLayout()
+        {
+            var console = Console.Out;
+            var written = new StringWriter();
+            Console.SetOut(written);
+            Logger.AddColoredConsoleTarget("console-range", LogLevel.Warn, LogLevel.Error, "${level}:${message}");
+            try
+            {
+                Logger.Info("quiet");
+                Logger.Warn("careful");
+                Logger.Fatal("loud");
+                Logger.Flush();
+            }
+            finally
+            {
+                LogManager.Configuration.RemoveTarget("console-range");
+                Console.SetOut(console);
+            }
+
+            Assert.Equal("Warn:careful" + Environment.NewLine, written.ToString());
+        }
+
         [Fact]
         public void FileTargetWritesEntriesOfItsLevelRangeInItsLayout()
         {
