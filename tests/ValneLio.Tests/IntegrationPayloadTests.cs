@@ -1,7 +1,9 @@
+using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using ValneLio.Cloud.Models.Payroll.DataLoen;
+using ValneLio.Cloud.Models.ResourceJournal;
 using ValneLio.Cloud.Models.Shipments.Cargoflux;
 using Webshipper = ValneLio.Cloud.Models.Shipments.Webshipper;
 using Xunit;
@@ -71,6 +73,24 @@ namespace ValneLio.Tests
             var webshipperRequest = JObject.Parse(JsonConvert.SerializeObject(new Webshipper.ShipmentPriceRequest { attributes = new Webshipper.ShipmentPriceRequestAttribute { carrier_id = 3 } }));
             Assert.Equal("service_quotes", (string)webshipperRequest["type"]);
             Assert.False(((JObject)webshipperRequest["attributes"]).ContainsKey("services"));
+        }
+
+        [Fact]
+        public void ApproveRequestCloneKeepsAssetAndDateRange()
+        {
+            var request = new ApproveResourceJournalLinesRequest
+            {
+                AssetId = Guid.Parse("11111111-2222-3333-4444-555555555555"),
+                FromDate = new DateTimeOffset(2026, 12, 1, 0, 0, 0, TimeSpan.Zero),
+                ToDate = new DateTimeOffset(2026, 12, 7, 0, 0, 0, TimeSpan.Zero)
+            };
+
+            var clone = request.Clone();
+
+            Assert.NotSame(request, clone);
+            Assert.Equal(request.AssetId, clone.AssetId);
+            Assert.Equal(request.FromDate, clone.FromDate);
+            Assert.Equal(request.ToDate, clone.ToDate);
         }
     }
 }

@@ -13,12 +13,13 @@ namespace ValneLio.Cloud.Models.ResourceJournal
         public DateTimeOffset? ToDate { get; set; }
 
         /// <summary>
-        /// The copy carries only the dates; AssetId is left null on the clone.
+        /// A copy of the filter: the asset and both dates.
         /// </summary>
         public ApproveResourceJournalLinesRequest Clone()
         {
             return new ApproveResourceJournalLinesRequest
             {
+                AssetId = AssetId,
                 FromDate = FromDate,
                 ToDate = ToDate
             };
