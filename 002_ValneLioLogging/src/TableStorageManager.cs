@@ -1,14 +1,16 @@
 using Azure;
 using Azure.Data.Tables;
 using System;
+using System.Collections.Generic;
 
 namespace ValneLio.Logging
 {
     public class TableStorageManager
     {
         private static readonly object rowIdSyncObject = new object();
-        private static long currentIdTime = 0;
-        private static long currentIdTimeIndexer = 100;
+        // The last index given in each tick, and the ticks in the order they were first given.
+        private static readonly Dictionary<long, long> idTimeIndexers = new Dictionary<long, long>();
+        private static readonly Queue<long> idTimes = new Queue<long>();
 
         /// <summary>
         /// The table service address; {0} is the storage account name. Point it elsewhere, such as
@@ -112,8 +114,8 @@ namespace ValneLio.Logging
 
         public static string CreateRowKey(DateTimeOffset dateTimeOffset)
         {
-            // The counter and the last tick are static and shared by every instance, so the lock
-            // covers the compare-and-update across threads.
+            // The counters are static and shared by every instance, so the lock covers the
+            // look-up and update across threads.
             lock (rowIdSyncObject)
             {
                 // Subtracting from DateTime.MaxValue.Ticks reverses the order, so later times give
@@ -121,20 +123,22 @@ namespace ValneLio.Logging
                 // to 19 digits, which keeps string order equal to numeric order.
                 var ticks = DateTime.MaxValue.Ticks - dateTimeOffset.UtcTicks;
                 // Keys created within the same tick count down from 100, so later calls still
-                // sort ahead of earlier ones. After 101 keys the count goes on in the next tick
-                // down ("_000" is followed by the tick below with "_100"), and a timestamp within
-                // the ticks that a burst has taken goes on with that burst.
-                if (ticks <= currentIdTime && ticks >= currentIdTime - (100 - currentIdTimeIndexer) / 101)
+                // sort ahead of earlier ones. Each tick keeps its own count, so a tick that comes
+                // again after another one goes on where it stopped. After "_000" the count goes on
+                // in the next tick down, below the keys that tick has given already. The counts of
+                // the last 10,000 ticks are kept.
+                while (idTimeIndexers.TryGetValue(ticks, out long lastIndexer) && lastIndexer == 0)
                 {
-                    currentIdTimeIndexer--;
+                    ticks--;
                 }
-                else
+                var currentIdTimeIndexer = idTimeIndexers.TryGetValue(ticks, out long previousIndexer) ? previousIndexer - 1 : 100;
+                if (currentIdTimeIndexer == 100)
                 {
-                    currentIdTime = ticks;
-                    currentIdTimeIndexer = 100;
+                    idTimes.Enqueue(ticks);
+                    if (idTimes.Count > 10000) idTimeIndexers.Remove(idTimes.Dequeue());
                 }
-                var count = 100 - currentIdTimeIndexer;
-                return string.Format("{0:d19}_{1:d3}", currentIdTime - count / 101, 100 - count % 101);
+                idTimeIndexers[ticks] = currentIdTimeIndexer;
+                return string.Format("{0:d19}_{1:d3}", ticks, currentIdTimeIndexer);
             }
         }
 

@@ -66,5 +66,19 @@ namespace ValneLio.Tests
             Assert.Equal(TableStorageManager.CreatePartionKey(timestamp), TableStorageManager.ExtractPartitionkey(keys[0]));
             Assert.Equal("L" + TableStorageManager.CreatePartionKey(timestamp), TableStorageManager.ExtractPartitionkey(keys[0], partionKeyPrefix: "L"));
         }
+
+        [Fact]
+        public void TimestampsOfConcurrentCallersThatInterleaveGetKeysOfTheirOwnTimeOnce()
+        {
+            var first = new DateTimeOffset(2026, 12, 13, 8, 30, 0, TimeSpan.Zero);
+            var second = first.AddMilliseconds(1);
+
+            var keys = new[] { first, second, first, second }.Select(TableStorageManager.CreateRowKey).ToList();
+
+            Assert.Equal(4, keys.Distinct().Count());
+            Assert.Equal(first, TableStorageManager.RowkeyToDateTime(keys[2]));
+            Assert.Equal(second, TableStorageManager.RowkeyToDateTime(keys[3]));
+            Assert.True(string.CompareOrdinal(keys[2], keys[0]) < 0);
+        }
     }
 }
