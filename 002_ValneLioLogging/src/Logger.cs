@@ -621,7 +621,7 @@ namespace ValneLio.Logging
                 // caller attributes.
                 var stackTrace = new StackTrace(1, true);
                 var stackFrame = stackTrace.GetFrame(0);
-                logEvent.SetStackTrace(stackTrace, stackTrace.FrameCount);
+                logEvent.SetStackTrace(stackTrace, 0);
 
                 var className = stackFrame.GetMethod()?.DeclaringType?.AssemblyQualifiedName ?? "";
 
@@ -662,10 +662,12 @@ namespace ValneLio.Logging
                 correlationId = activityId;
 
             // Frame 0 is the direct caller of this method. When it is reached through Trace, Debug
-            // or the other level methods, that frame is the level method.
+            // or the other level methods, that frame is the level method, and the user's frame is
+            // the one after it.
             var stackTrace = new StackTrace(1, true);
-            var stackFrame = stackTrace.GetFrame(0);
-            elranexLogEvent.SetStackTrace(stackTrace, stackTrace.FrameCount);
+            var userStackFrame = stackTrace.GetFrame(0)?.GetMethod()?.DeclaringType == typeof(Logger) ? 1 : 0;
+            var stackFrame = stackTrace.GetFrame(userStackFrame);
+            elranexLogEvent.SetStackTrace(stackTrace, userStackFrame);
 
             var className = stackFrame.GetMethod()?.DeclaringType?.AssemblyQualifiedName ?? "";
 
