@@ -167,11 +167,7 @@ namespace ValneLio.Cloud.Api.ElranexManagement
 		public decimal? Thursday_AssetTimeSUM { get; set; }
 		public decimal? Thursday_ItemConsumptionSUM { get; set; }
 		public decimal? Thursday_ServicesSUM { get; set; }
-		/// <summary>
-		/// Friday_QtySUM is a non-nullable decimal defaulting to zero, unlike the other weekday
-		/// sums here.
-		/// </summary>
-		public decimal Friday_QtySUM { get; set; } = 0;
+		public decimal? Friday_QtySUM { get; set; }
 		public decimal? Friday_EmployeeTimeSUM { get; set; }
 		public decimal? Friday_AssetTimeSUM { get; set; }
 		public decimal? Friday_ItemConsumptionSUM { get; set; }
