@@ -149,7 +149,7 @@ namespace ValneLio.Logging
             var datetime = DateTime.ParseExact(dateTimeOffset.UtcDateTime.ToString(timeFormat), timeFormat, null);
             // The truncated value is converted to local time, and then its UTC date is taken
             // below. The partition day therefore depends on the machine's time zone offset.
-            DateTimeOffset localTime = (DateTimeOffset)datetime.ToLocalTime();
+            DateTimeOffset localTime = datetime.ToLocalTime();
             var partitionKey = DateTime.MaxValue.Ticks - localTime.UtcDateTime.Date.Ticks;
             // The prefix comes before the padded inverted day ticks. A null prefix formats as
             // nothing.
