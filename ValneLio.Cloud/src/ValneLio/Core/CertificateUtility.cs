@@ -239,7 +239,7 @@ namespace ValneLio.Core
 
         public static bool IsElranexCAIssued(this X509Certificate2 clientCertificate)
         {
-            return (clientCertificate.Issuer.Equals("CN=VALNELIO CA", StringComparison.InvariantCultureIgnoreCase));
+            return (clientCertificate.Issuer.Equals("CN=" + MOBICA_SERVICE_CERTNAME, StringComparison.InvariantCultureIgnoreCase));
         }
         public static bool IsElranexCALegacyIssued(this X509Certificate2 clientCertificate)
         {          
@@ -450,13 +450,13 @@ namespace ValneLio.Core
         }
         public static Guid GetPartyId(this X509Certificate2 clientCertificate)
         {
-            var userId = PartyId(clientCertificate);
-            if (string.IsNullOrEmpty(userId))
+            var partyId = PartyId(clientCertificate);
+            if (string.IsNullOrEmpty(partyId))
             {
                 throw new ArgumentException("Invalid Party Id provided");
             }
             Guid id = Guid.Empty;
-            if (!Guid.TryParse(userId, out id))
+            if (!Guid.TryParse(partyId, out id))
             {
                 throw new ArgumentException("Invalid Party Id format");
             }
